@@ -44,6 +44,10 @@ namespace CustomClassItems
 		private void buttonGenerate_Click(object sender, EventArgs e)
 		{
 			myOrgItemsPath = textBoxOrgItems.Text;
+			// Without a folder, a class to copy and a new class name there is nothing to generate;
+			// an empty new class name would write over the original items.
+			if (String.IsNullOrWhiteSpace(myOrgItemsPath) || comboBoxClasses.SelectedItem == null || String.IsNullOrWhiteSpace(textBoxNewClass.Text))
+				return;
 			// Output goes beside the source folder, in a sibling folder named after the new class.
 			string theSaveFolder = Directory.GetParent(myOrgItemsPath).FullName;
 
@@ -60,23 +64,24 @@ namespace CustomClassItems
 			myAllItems.Clear();
 			DirSearch(myOrgItemsPath, myAllItems);
 
-			ProgressBox theProgressBox = new ProgressBox();
-			theProgressBox.MaxProgress = myAllItems.Count;
-			theProgressBox.Show();
-			theProgressBox.Location = MousePosition;
-			Application.DoEvents();
-
-			int aIndex = 0;
-			string aDstFilePath;
-			foreach(string aSourceFilePath in myAllItems)
+			using (ProgressBox theProgressBox = new ProgressBox())
 			{
-				// Each destination mirrors the source tree by swapping the parent folder prefix
-				// for the new class folder, keeping the relative subpath.
-				aDstFilePath = aSourceFilePath.Replace(theSaveFolder, theNewClassFolder.FullName);
-				CopyModifiedFile(aSourceFilePath, aDstFilePath);
-				theProgressBox.ProgressValue = ++aIndex;
+				theProgressBox.MaxProgress = myAllItems.Count;
+				theProgressBox.Show();
+				theProgressBox.Location = MousePosition;
+				Application.DoEvents();
+
+				int aIndex = 0;
+				string aDstFilePath;
+				foreach(string aSourceFilePath in myAllItems)
+				{
+					// Each destination mirrors the source tree by swapping the parent folder prefix
+					// for the new class folder, keeping the relative subpath.
+					aDstFilePath = aSourceFilePath.Replace(theSaveFolder, theNewClassFolder.FullName);
+					CopyModifiedFile(aSourceFilePath, aDstFilePath);
+					theProgressBox.ProgressValue = ++aIndex;
+				}
 			}
-			theProgressBox.Dispose();
 		}
 
 		private void buttonOrgPath_Click(object sender, EventArgs e)

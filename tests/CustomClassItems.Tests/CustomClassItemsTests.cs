@@ -79,7 +79,19 @@ namespace CustomClassItems.Tests
 				Read(output, "misc", "cape.dat").Replace('\\', '/'));
 		}
 
-		private static string Generate(bool theOverrides)
+		[Theory]
+		[InlineData(false, "Destroyer", "Shadow Knight")]
+		[InlineData(true, null, "Shadow Knight")]
+		[InlineData(true, "Destroyer", "")]
+		public void GenerateWithoutFolderClassOrNewClassWritesNothing(bool theFolder, string theClass, string theNewClass)
+		{
+			string theUnits = Path.GetDirectoryName(Path.GetDirectoryName(Generate(false, theFolder, theClass, theNewClass)));
+
+			Assert.Equal(new[] { "items" }, Directory.GetDirectories(theUnits).Select(Path.GetFileName));
+			Assert.Equal(WARDROBES, Read(theUnits, "items", "armor", "helm.dat"));
+		}
+
+		private static string Generate(bool theOverrides, bool theFolder = true, string theClass = "Destroyer", string theNewClass = "Shadow Knight")
 		{
 			string theRoot = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 			string theItems = Path.Combine(theRoot, "media", "units", "items");
@@ -91,9 +103,9 @@ namespace CustomClassItems.Tests
 			using (CustomClassItems form = new CustomClassItems())
 			{
 				form.Show();
-				form.Controls["textBoxOrgItems"].Text = theItems;
-				((ComboBox)form.Controls["comboBoxClasses"]).SelectedItem = "Destroyer";
-				form.Controls["textBoxNewClass"].Text = "Shadow Knight";
+				form.Controls["textBoxOrgItems"].Text = theFolder ? theItems : "";
+				((ComboBox)form.Controls["comboBoxClasses"]).SelectedItem = theClass;
+				form.Controls["textBoxNewClass"].Text = theNewClass;
 				foreach (string eachBox in new[] { "checkBox1", "checkBox2", "checkBoxClampName" })
 					((CheckBox)form.Controls[eachBox]).Checked = theOverrides;
 				((Button)form.Controls["buttonGenerate"]).PerformClick();
