@@ -34,11 +34,11 @@ namespace CustomClassItems
 			this.comboBoxClasses = new System.Windows.Forms.ComboBox();
 			this.label3 = new System.Windows.Forms.Label();
 			this.textBoxNewClass = new System.Windows.Forms.TextBox();
-			this.checkBox1 = new System.Windows.Forms.CheckBox();
+			this.checkBoxOverrideMesh = new System.Windows.Forms.CheckBox();
 			this.buttonGenerate = new System.Windows.Forms.Button();
 			this.buttonOrgPath = new System.Windows.Forms.Button();
 			this.checkBoxClampName = new System.Windows.Forms.CheckBox();
-			this.checkBox2 = new System.Windows.Forms.CheckBox();
+			this.checkBoxOverrideTexture = new System.Windows.Forms.CheckBox();
 			this.SuspendLayout();
 			// 
 			// label1
@@ -91,15 +91,15 @@ namespace CustomClassItems
 			this.textBoxNewClass.TabIndex = 5;
 			this.textBoxNewClass.Text = "new class";
 			// 
-			// checkBox1
+			// checkBoxOverrideMesh
 			// 
-			this.checkBox1.AutoSize = true;
-			this.checkBox1.Location = new System.Drawing.Point(51, 124);
-			this.checkBox1.Name = "checkBox1";
-			this.checkBox1.Size = new System.Drawing.Size(308, 17);
-			this.checkBox1.TabIndex = 6;
-			this.checkBox1.Text = "override mesh location (to media/wardrobe/<new class>/...)";
-			this.checkBox1.UseVisualStyleBackColor = true;
+			this.checkBoxOverrideMesh.AutoSize = true;
+			this.checkBoxOverrideMesh.Location = new System.Drawing.Point(51, 124);
+			this.checkBoxOverrideMesh.Name = "checkBoxOverrideMesh";
+			this.checkBoxOverrideMesh.Size = new System.Drawing.Size(308, 17);
+			this.checkBoxOverrideMesh.TabIndex = 6;
+			this.checkBoxOverrideMesh.Text = "override mesh location (to media/wardrobe/<new class>/...)";
+			this.checkBoxOverrideMesh.UseVisualStyleBackColor = true;
 			// 
 			// buttonGenerate
 			// 
@@ -131,26 +131,26 @@ namespace CustomClassItems
 			this.checkBoxClampName.Text = "clamp mesh filenames to 22 characters (Blender maximum)";
 			this.checkBoxClampName.UseVisualStyleBackColor = true;
 			// 
-			// checkBox2
+			// checkBoxOverrideTexture
 			// 
-			this.checkBox2.AutoSize = true;
-			this.checkBox2.Location = new System.Drawing.Point(51, 106);
-			this.checkBox2.Name = "checkBox2";
-			this.checkBox2.Size = new System.Drawing.Size(315, 17);
-			this.checkBox2.TabIndex = 10;
-			this.checkBox2.Text = "override texture location (to media/wardrobe/<new class>/...)";
-			this.checkBox2.UseVisualStyleBackColor = true;
+			this.checkBoxOverrideTexture.AutoSize = true;
+			this.checkBoxOverrideTexture.Location = new System.Drawing.Point(51, 106);
+			this.checkBoxOverrideTexture.Name = "checkBoxOverrideTexture";
+			this.checkBoxOverrideTexture.Size = new System.Drawing.Size(315, 17);
+			this.checkBoxOverrideTexture.TabIndex = 10;
+			this.checkBoxOverrideTexture.Text = "override texture location (to media/wardrobe/<new class>/...)";
+			this.checkBoxOverrideTexture.UseVisualStyleBackColor = true;
 			// 
 			// CustomClassItems
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(402, 215);
-			this.Controls.Add(this.checkBox2);
+			this.Controls.Add(this.checkBoxOverrideTexture);
 			this.Controls.Add(this.checkBoxClampName);
 			this.Controls.Add(this.buttonOrgPath);
 			this.Controls.Add(this.buttonGenerate);
-			this.Controls.Add(this.checkBox1);
+			this.Controls.Add(this.checkBoxOverrideMesh);
 			this.Controls.Add(this.textBoxNewClass);
 			this.Controls.Add(this.label3);
 			this.Controls.Add(this.comboBoxClasses);
@@ -173,10 +173,10 @@ namespace CustomClassItems
         private System.Windows.Forms.ComboBox comboBoxClasses;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TextBox textBoxNewClass;
-        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.CheckBox checkBoxOverrideMesh;
         private System.Windows.Forms.Button buttonGenerate;
         private System.Windows.Forms.Button buttonOrgPath;
         private System.Windows.Forms.CheckBox checkBoxClampName;
-        private System.Windows.Forms.CheckBox checkBox2;
+        private System.Windows.Forms.CheckBox checkBoxOverrideTexture;
     }
 }

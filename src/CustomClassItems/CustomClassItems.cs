@@ -57,8 +57,8 @@ namespace CustomClassItems
 			myTrimNewClass = Regex.Replace(myNewClass.ToLower(), @"\s", "");
 			DirectoryInfo theNewClassFolder = Directory.CreateDirectory(theSaveFolder + "\\" + myTrimNewClass);
 
-			myOverrideMeshPath = checkBox1.Checked;
-			myOverrideTexturePath = checkBox2.Checked;
+			myOverrideMeshPath = checkBoxOverrideMesh.Checked;
+			myOverrideTexturePath = checkBoxOverrideTexture.Checked;
 			myClampFileName = checkBoxClampName.Checked;
 
 			myAllItems.Clear();

@@ -106,7 +106,7 @@ namespace CustomClassItems.Tests
 				form.Controls["textBoxOrgItems"].Text = theFolder ? theItems : "";
 				((ComboBox)form.Controls["comboBoxClasses"]).SelectedItem = theClass;
 				form.Controls["textBoxNewClass"].Text = theNewClass;
-				foreach (string eachBox in new[] { "checkBox1", "checkBox2", "checkBoxClampName" })
+				foreach (string eachBox in new[] { "checkBoxOverrideMesh", "checkBoxOverrideTexture", "checkBoxClampName" })
 					((CheckBox)form.Controls[eachBox]).Checked = theOverrides;
 				((Button)form.Controls["buttonGenerate"]).PerformClick();
 			}
