@@ -143,7 +143,7 @@ namespace CustomClassItems
 						if (theTexturePathProperty != null)
 						{
 							string theTextureFolderPath = Path.GetDirectoryName(theTexturePathProperty.Value);
-							string theTextureFilePath = Path.GetFileName(theTexturePathProperty.Value);;
+							string theTextureFilePath = Path.GetFileName(theTexturePathProperty.Value);
 							// Only folder segments containing the lowercased source class name are
 							// renamed; the file name itself is kept.
 							string theNewTextureFolderPath = theTextureFolderPath.Replace(theSelectedClass.ToLower(), myTrimNewClass.ToLower());

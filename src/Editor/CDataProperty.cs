@@ -1,5 +1,4 @@
 using System;
-using System.Resources;
 
 namespace Editor
 {
@@ -32,11 +31,8 @@ namespace Editor
         /// </summary>
         public string GetPropertyString()
         {
-            string propline = "";
-            propline = propline + "<" + m_Type.ToUpper() + ">" +
+            return "<" + m_Type.ToUpper() + ">" +
                   m_Key + ":" + m_Value + "\r\n";
-
-            return propline;
         }
 
         public string Key
